@@ -1,0 +1,3 @@
+// Stand-in for Unity's events.
+namespace UnityEngine.Events;
+public delegate void UnityAction();
