@@ -1,4 +1,3 @@
-// The start: the Unity engine's part.
 using System;
 using UnityEngine;
 
@@ -15,7 +14,10 @@ while (Console.ReadLine() is string line)
         string[] parts = word.Split('=');
         float.TryParse(parts[^1], out float value);
         Input.axes[parts[0]] = value;
-        _ = Enum.TryParse(word, out KeyCode key) && Input.keys.Add(key);
+        if (Enum.TryParse(word, out KeyCode key))
+        {
+            Input.keys.Add(key);
+        }
     }
     ship.SendMessage("Update");
     ship.SendMessage("FixedUpdate");
